@@ -736,7 +736,7 @@ public class ButtonManipulator : MonoBehaviour {
 			}
 
 		}
-		if (update) {
+		if (update && !permitDestroy) {
 			if (randomStartPos == 0) {
 				for (int i = 0; i < colliderHoop2.Count; i++) {
 					colliderHoop2[i].gameObject.collider.enabled = false;
@@ -847,7 +847,7 @@ public class ButtonManipulator : MonoBehaviour {
 						}
 						if (waves == 1) {
 							// save data player p2
-							SaveDataInGame(hudScript.score, hudScript.timerGameInt, hudScript.reservePrefectsAcumulated);
+							scoreSaved2 = hudScript.score; timerSaved2 = hudScript.timerGameInt; perfectsSaved2 = hudScript.reservePrefectsAcumulated;
 							timeToSeeScore = 0;
 							permitDestroy = true;
 
@@ -1234,7 +1234,7 @@ public class ButtonManipulator : MonoBehaviour {
 				}
 			}
 		}
-		if (rivalVs != null) {
+		if (provisionalVs != null) {
 			Destroy(provisionalVs.gameObject);
 		}
 		if (waveSoloRepeat) {
