@@ -310,18 +310,33 @@ public class GameScene
 		GameObject go;
 		if (!names.TryGetValue(name, out go)) return "no object named " + name;
 		if (go == null || !go.activeInHierarchy) return name + " is not in the scene";
-		foreach (GameObject o in Engine.Objects)
+		foreach (Camera cam in Cameras())
 		{
-			Camera cam = o.GetComponent<Camera>();
-			if (cam == null || !cam.enabled || !o.activeInHierarchy) continue;
 			Vector3 point = cam.WorldToScreenPoint(go.transform.position);
-			if (point.z > 0f && point.x >= 0f && point.x < Screen.width && point.y >= 0f && point.y < Screen.height)
+			if (OnScreen(point))
 			{
 				Engine.Click(point);
 				return null;
 			}
 		}
 		return name + " is not on the screen";
+	}
+
+	// The enabled cameras of active objects: what the screen shows.
+	static List<Camera> Cameras()
+	{
+		var cameras = new List<Camera>();
+		foreach (GameObject o in Engine.Objects)
+		{
+			Camera cam = o.GetComponent<Camera>();
+			if (cam != null && cam.enabled && o.activeInHierarchy) cameras.Add(cam);
+		}
+		return cameras;
+	}
+
+	static bool OnScreen(Vector3 point)
+	{
+		return point.z > 0f && point.x >= 0f && point.x < Screen.width && point.y >= 0f && point.y < Screen.height;
 	}
 
 	// A click at GUI point x, y (GUI y counts from the top).
@@ -351,16 +366,12 @@ public class GameScene
 	public List<string> Look()
 	{
 		var seen = new List<string>();
-		foreach (GameObject cameraObject in Engine.Objects)
+		foreach (Camera cam in Cameras())
 		{
-			Camera cam = cameraObject.GetComponent<Camera>();
-			if (cam == null || !cam.enabled || !cameraObject.activeInHierarchy) continue;
-			seen.Add("camera " + cameraObject.name);
+			seen.Add("camera " + cam.gameObject.name);
 			foreach (GameObject o in Engine.Objects)
 			{
-				if (!o.activeInHierarchy) continue;
-				Vector3 p = cam.WorldToScreenPoint(o.transform.position);
-				if (p.z <= 0f || p.x < 0f || p.x >= Screen.width || p.y < 0f || p.y >= Screen.height) continue;
+				if (!o.activeInHierarchy || !OnScreen(cam.WorldToScreenPoint(o.transform.position))) continue;
 				Renderer r = o.renderer;
 				if (r != null && r.enabled)
 				{
