@@ -109,18 +109,21 @@ public class GameScene
 		}
 
 		// Challenges 30-46; BuyN, the lock block of Challenge(30+N), stands nearer the camera at the same point.
+		// Below each challenge, the star icons of the index that StarScript gives it.
 		int[] lines = { 2, 2, 2, 3, 3, 3, 4, 4, 4, 5, 5, 5, 6, 6, 7, 7 };
-		var easy = new List<GameObject>();
-		var normal = new List<GameObject>();
-		var pro = new List<GameObject>();
+		int[] starIndex = { 0, 1, 10, 8, 11, 2, 15, 7, 5, 6, 9, 3, 16, 12, 13, 14, 4 };
+		var easy = new List<GameObject>(new GameObject[17]);
+		var normal = new List<GameObject>(new GameObject[17]);
+		var pro = new List<GameObject>(new GameObject[17]);
 		for (int n = 0; n <= 16; n++)
 		{
 			float x = -44f + 8f * (n % 9), y = n < 9 ? 6f : -3f;
+			int k = starIndex[n];
 			Button("Challenge" + (30 + n), 30 + n, x, y);
 			if (n > 0) Button("Buy" + n, 10, x, y, -1f, "buyButton" + n).GetComponent<ButtonsId>().idLineToPay = lines[n - 1];
-			easy.Add(Icon<StarsInIcon>("StarsEasy" + n, n, x - 2f, y - 2.5f));
-			normal.Add(Icon<StartsInIconNormal>("StarsNormal" + n, n, x, y - 2.5f));
-			pro.Add(Icon<StarsInIconPro>("StarsPro" + n, n, x + 2f, y - 2.5f));
+			easy[k] = Icon<StarsInIcon>("StarsEasy" + k, k, x - 2f, y - 2.5f);
+			normal[k] = Icon<StartsInIconNormal>("StarsNormal" + k, k, x, y - 2.5f);
+			pro[k] = Icon<StarsInIconPro>("StarsPro" + k, k, x + 2f, y - 2.5f);
 		}
 
 		b.areYouSure = Dialog("AreYouSure");
