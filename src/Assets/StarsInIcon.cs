@@ -125,6 +125,7 @@ public class StarsInIcon : MonoBehaviour {
     }
     
     public void SetStars(int cuantity){
+        LoadEasyStars();
         
         if (cuantity == 0)
         {

@@ -125,6 +125,7 @@ public class StarsInIconPro : MonoBehaviour {
     }
     
     public void SetStars(int cuantity){
+        LoadStars();
                 
         if (cuantity == 1)
         {
