@@ -794,10 +794,6 @@ public class ButtonManipulator : MonoBehaviour {
 					}
 				}
 				if (randomStartCorner == 1) {
-					for (int i = 0; i < colliderHoop2.Count; i++) {
-						colliderHoop1[i].gameObject.collider.enabled = true;
-						colliderHoop2[i].gameObject.collider.enabled = false;
-					}
 					if (hudScript.counterShot >= 5 && hudScript.counterShot <= 10) {
 						provisionalCamera.transform.position = listPos2[3].position;
 					}
