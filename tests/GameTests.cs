@@ -211,9 +211,12 @@ public class GameTests
 	}
 
 	[Fact]
-	public void StarsGoOnTheIconOfTheDifficultyPlayedAndShowAtStart()
+	public void StarsGoOnTheIconOfTheDifficultyPlayedBesideTheChallengeShowAtStartAndKeepEachWin()
 	{
-		var game = new Game(savedKey: "savedStars3p", savedValue: 3);
+		var game = new Game(coins: 50, savedKey: "savedStars3p", savedValue: 3);
+		Vector3 icon = game["StarsPro3"].transform.position;
+		Assert.Equal("Challenge41", Enumerable.Range(30, 17).Select(n => game["Challenge" + n])
+			.OrderBy(c => System.Math.Abs(c.transform.position.x - icon.x) + System.Math.Abs(c.transform.position.y - icon.y)).First().name);
 		Assert.True(game["StarsPro3"].renderer.enabled);
 		Assert.Equal("ThreePro", game["StarsPro3"].renderer.material.mainTexture.name);
 		Assert.False(game["StarsPro0"].renderer.enabled);
@@ -225,6 +228,14 @@ public class GameTests
 		Assert.Equal("TwoNormal", game["StarsNormal0"].renderer.material.mainTexture.name);
 		Assert.True(game["StarsNormal0"].renderer.enabled);
 		Assert.False(game["StarsEasy0"].renderer.enabled);
+		Assert.Equal(2, PreviewLabs.PlayerPrefs.GetInt("savedStars0n"));
+
+		game.Click("Continue");
+		game.Buy(1);
+		game.Click("Challenge31");
+		game.Start();
+		game.Finish(15);
+		Assert.Equal(1, PreviewLabs.PlayerPrefs.GetInt("savedStars1n"));
 		Assert.Equal(2, PreviewLabs.PlayerPrefs.GetInt("savedStars0n"));
 	}
 }

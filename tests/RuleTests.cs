@@ -53,6 +53,22 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void OnlyTheTriggersOfTheHoopTheGameIsAtAreOnWhateverTheCorner()
+	{
+		var game = new Game();
+		game.Click("Challenge30");
+		game.Start();
+		foreach (var (pos, corner) in new[] { (0, 0), (0, 1), (1, 0), (1, 1) })
+		{
+			game.B.randomStartPos = pos;
+			game.B.randomStartCorner = corner;
+			game.Wait(Engine.step);
+			Assert.Equal(pos == 0, game.B.colliderHoop1[0].enabled);
+			Assert.Equal(pos == 1, game.B.colliderHoop2[0].enabled);
+		}
+	}
+
+	[Fact]
 	public void SaveDataInGameAddsOnceAWaveForWavesAndTheFinalAndReplacesOtherwise()
 	{
 		var game = new Game(coins: 125);
