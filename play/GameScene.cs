@@ -8,6 +8,7 @@ using UnityEngine;
 public class GameScene
 {
 	public readonly Dictionary<string, GameObject> names = new Dictionary<string, GameObject>();
+	private readonly Dictionary<string, Material> iconMaterials = new Dictionary<string, Material>();
 	public readonly List<HoopTrigger> hoops = new List<HoopTrigger>();
 	public ButtonManipulator buttons;
 	public GameObject menu;
@@ -208,11 +209,13 @@ public class GameScene
 
 	GameObject Icon<T>(string name, int id, float x, float y) where T : MonoBehaviour, new()
 	{
-		GameObject go = Shown(name, menu.transform, x, y, -0.5f, new Material(name));
-		T icon = go.AddComponent<T>();
 		string level = typeof(T) == typeof(StarsInIcon) ? "Easy" : typeof(T) == typeof(StarsInIconPro) ? "Pro" : "Normal";
+		// The icons of a difficulty share one material, as one inspector-assigned asset would be.
+		if (!iconMaterials.ContainsKey(level)) iconMaterials[level] = new Material("containStars" + level);
+		GameObject go = Shown(name, menu.transform, x, y, -0.5f, iconMaterials[level]);
+		T icon = go.AddComponent<T>();
 		typeof(T).GetField("id").SetValue(icon, id);
-		typeof(T).GetField("containStars" + level).SetValue(icon, go.renderer.material);
+		typeof(T).GetField("containStars" + level).SetValue(icon, iconMaterials[level]);
 		typeof(T).GetField("One" + level).SetValue(icon, Texture("One" + level));
 		typeof(T).GetField("Two" + level).SetValue(icon, Texture("Two" + level));
 		typeof(T).GetField("Three" + level).SetValue(icon, Texture("Three" + level));

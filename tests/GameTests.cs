@@ -237,5 +237,6 @@ public class GameTests
 		game.Finish(15);
 		Assert.Equal(1, PreviewLabs.PlayerPrefs.GetInt("savedStars1n"));
 		Assert.Equal(2, PreviewLabs.PlayerPrefs.GetInt("savedStars0n"));
+		Assert.Equal("TwoNormal", game["StarsNormal0"].renderer.material.mainTexture.name);
 	}
 }

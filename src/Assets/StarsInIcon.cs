@@ -136,14 +136,14 @@ public class StarsInIcon : MonoBehaviour {
         {
             renderer.enabled = true;
             containStarsEasy.mainTexture = OneEasy;
-            renderer.material = containStarsEasy;           
+            renderer.material = new Material(containStarsEasy);           
         }
         
         if (cuantity == 2)
         {
             renderer.enabled = true;
             containStarsEasy.mainTexture = TwoEasy;
-            renderer.material = containStarsEasy;
+            renderer.material = new Material(containStarsEasy);
             
         }
         
@@ -151,7 +151,7 @@ public class StarsInIcon : MonoBehaviour {
         {
             renderer.enabled = true;
             containStarsEasy.mainTexture = ThreeEasy;
-            renderer.material = containStarsEasy;
+            renderer.material = new Material(containStarsEasy);
            
         }
         

@@ -131,14 +131,14 @@ public class StarsInIconPro : MonoBehaviour {
         {
             renderer.enabled = true;
             containStarsPro.mainTexture = OnePro;
-            renderer.material = containStarsPro;           
+            renderer.material = new Material(containStarsPro);           
         }
         
         if (cuantity == 2)
         {
             renderer.enabled = true;
             containStarsPro.mainTexture = TwoPro;
-            renderer.material = containStarsPro;
+            renderer.material = new Material(containStarsPro);
             
         }
         
@@ -146,7 +146,7 @@ public class StarsInIconPro : MonoBehaviour {
         {
             renderer.enabled = true;
             containStarsPro.mainTexture = ThreePro;
-            renderer.material = containStarsPro;
+            renderer.material = new Material(containStarsPro);
            
         }
         

@@ -131,14 +131,14 @@ public class StartsInIconNormal : MonoBehaviour {
 		{
 			renderer.enabled = true;
 			containStarsNormal.mainTexture = OneNormal;
-			renderer.material = containStarsNormal;           
+			renderer.material = new Material(containStarsNormal);           
 		}
 		
 		if (cuantity == 2)
 		{
 			renderer.enabled = true;
 			containStarsNormal.mainTexture = TwoNormal;
-			renderer.material = containStarsNormal;
+			renderer.material = new Material(containStarsNormal);
 			
 		}
 		
@@ -146,7 +146,7 @@ public class StartsInIconNormal : MonoBehaviour {
 		{
 			renderer.enabled = true;
 			containStarsNormal.mainTexture = ThreeNormal;
-			renderer.material = containStarsNormal;
+			renderer.material = new Material(containStarsNormal);
 			
 		}
 		

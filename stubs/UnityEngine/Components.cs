@@ -15,6 +15,7 @@ namespace UnityEngine
 	{
 		public Texture mainTexture;
 		public Material(string name) { this.name = name; }
+		public Material(Material source) { name = source.name; mainTexture = source.mainTexture; }
 	}
 
 	public class AudioClip : Object
