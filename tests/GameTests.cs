@@ -108,6 +108,7 @@ public class GameTests
 		Assert.Contains(Engine.gui, l => l.EndsWith(" Wave 1"));
 		game.Finish(20);
 		Assert.Contains(Engine.gui, l => l.EndsWith(" Wave 2"));
+		Assert.DoesNotContain(game.B.provisionalGo, go => go == null);
 		game.Finish(18);
 		game.Wait(Engine.step);
 		Assert.Equal(38, game.B.scoreSaved);

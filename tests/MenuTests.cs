@@ -22,6 +22,9 @@ public class MenuTests
 			game.LogFrom(mark).Where(l => l.StartsWith("animation: EntireMenu")).Select(l => l.Split(' ')[2]));
 
 		Material wall = game.B.optionWall.renderer.material;
+		game.B.optionWall.AddComponent<BoxCollider>().size = new Vector3(6f, 4f, 1f);
+		Engine.Click(Camera.mainCamera.WorldToScreenPoint(game.B.optionWall.transform.position));
+		game.NoException();
 		game.Click("OptionPrev");
 		game.Wait(Engine.step);
 		Assert.Equal("option4", wall.mainTexture.name);

@@ -249,7 +249,7 @@ public class ButtonManipulator : MonoBehaviour {
 
 			var ray = Camera.mainCamera.ScreenPointToRay(Input.mousePosition);
 
-			if (Physics.Raycast(ray, out this.ray)) {
+			if (Physics.Raycast(ray, out this.ray) && this.ray.collider.GetComponent<ButtonsId>() != null) {
 				if (this.ray.collider.gameObject != null) {
 					buttonPressed = this.ray.collider.gameObject.GetComponent<ButtonsId>();
 				}
@@ -1178,6 +1178,7 @@ public class ButtonManipulator : MonoBehaviour {
 
 
 			}
+			provisionalGo.Clear();
 		}
 		if (vs) {
 			if (rivalVs != null) {
