@@ -146,11 +146,11 @@ public class GameTests
 		for (int wave = 1; wave <= 5; wave++)
 		{
 			Assert.Contains(Engine.gui, l => l.EndsWith(" Wave " + wave));
-			game.Finish(21);
+			game.Finish(19);
 		}
 		game.Wait(Engine.step);
-		Assert.Equal(105, game.B.scoreSaved);
-		Assert.Equal(100, game["ScoreScreen"].GetComponent<VsSombra>().vsScore);
+		Assert.Equal(95, game.B.scoreSaved);
+		Assert.Equal(90, game["ScoreScreen"].GetComponent<VsSombra>().vsScore);
 		Assert.True(game["ScoreScreen"].GetComponent<ScoreManipulator>().passed);
 		Assert.Equal("michaelSad", game["Face1"].renderer.material.mainTexture.name);
 		game.NoException();

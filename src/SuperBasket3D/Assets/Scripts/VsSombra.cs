@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class VsSombra : MonoBehaviour {
 	public int vsScore;
-	// versus1, versus2, versus3, versus4, versus5, final (the final adds up its five waves)
-	public int[] rivalScores = { 12, 15, 18, 21, 24, 100 };
+	// versus1, versus2, versus3, versus4, versus5, final (the five rivals' scores added up, as the final adds up its five waves)
+	public int[] rivalScores = { 12, 15, 18, 21, 24, 90 };
 	public GameObject buttons;
 	private ButtonManipulator buttonScript;
 
