@@ -57,7 +57,7 @@ public class StarScript : MonoBehaviour {
 
 				//If the requirements are not met, hide the stars texture
 				if ((!buttonScript.consistP2) 
-				    && (buttonScript.scoreSaved < scoreScript.vsSombraScript.vsScore))
+				    && (buttonScript.scoreSaved <= scoreScript.vsSombraScript.vsScore))
 				{
 					this.renderer.enabled = false;
 				}

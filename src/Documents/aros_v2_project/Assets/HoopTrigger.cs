@@ -129,7 +129,7 @@ public class HoopTrigger : MonoBehaviour {
 	
 	public int FindChannel()
 	{
-		for (int i = 0; i < channelCount; ++i)
+		for (int i = 0; i < _channels.Count; ++i)
 		{
 			if (!_channels[i].isPlaying)
 				return i;
