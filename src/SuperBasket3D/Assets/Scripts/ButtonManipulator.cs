@@ -5,7 +5,7 @@ using UnityEngine;
 public class ButtonManipulator : MonoBehaviour {
 
 
-	private RaycastHit ray;
+	private RaycastHit hit;
 
 	public string mode;
 	public string diff;
@@ -249,9 +249,9 @@ public class ButtonManipulator : MonoBehaviour {
 
 			var ray = Camera.mainCamera.ScreenPointToRay(Input.mousePosition);
 
-			if (Physics.Raycast(ray, out this.ray) && this.ray.collider.GetComponent<ButtonsId>() != null) {
-				if (this.ray.collider.gameObject != null) {
-					buttonPressed = this.ray.collider.gameObject.GetComponent<ButtonsId>();
+			if (Physics.Raycast(ray, out hit) && hit.collider.GetComponent<ButtonsId>() != null) {
+				if (hit.collider.gameObject != null) {
+					buttonPressed = hit.collider.gameObject.GetComponent<ButtonsId>();
 				}
 				if (buttonPressed.id == -20) {
 					PlaySound(0, false, 1f);
