@@ -56,7 +56,7 @@ public class Hud : MonoBehaviour
 		//first of this script, we assign the Button Manipulator GameObject which contains the script ButtonManipulator and speed variable 
 		//so we can get the difficulty level selected
 		buttonManipulator = GameObject.FindWithTag("ButtonsManipulator");
-		buttonsScript = (ButtonManipulator)buttonManipulator.GetComponent<ButtonManipulator>();
+		buttonsScript = buttonManipulator.GetComponent<ButtonManipulator>();
 		if(buttonsScript.easyScript.onOff==true)
 		{
 			speed=350;
